@@ -1,0 +1,29 @@
+using System.Runtime.CompilerServices;
+
+namespace MailPreview
+{
+    internal class MailProperty
+    {
+        public string StrSubject;
+        public string StrTo;
+        public string StrCc;
+        public string StrFrom;
+        public string StrDate;
+        public string StrAttachment;
+        public string StrBody;
+        public string strTag;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MailProperty()
+        {
+            this.StrSubject = string.Empty;
+            this.StrTo = string.Empty;
+            this.StrCc = string.Empty;
+            this.StrFrom = string.Empty;
+            this.StrDate = string.Empty;
+            this.StrAttachment = string.Empty;
+            this.StrBody = string.Empty;
+            this.strTag = string.Empty;
+        }
+    }
+}
