@@ -16,6 +16,7 @@ namespace SelriVel.UI.MailPreview
         internal static string CompanyName = "PrinoVex";
         internal static string AppName = "Mail Preview";
         internal static bool obj_isCopyDone = true;
+        internal static string CalendarItemNameSpace = typeof(TORTEZA.SysMessagingItems.AppointmentItem).FullName;
 
         public static ResourceFetcher m_resourceFetcher = new ResourceFetcher();
         public static Logger.ExceptionLogger m_objLogFile = new Logger.ExceptionLogger("");

@@ -1,0 +1,4 @@
+// Named by a using of NormalMailViewPresenter; none of its types is used there.
+namespace TORTEZA.SysLocalLibrary
+{
+}
