@@ -10,8 +10,8 @@ namespace TORTEZA.SysMessagingItems
     {
         public MailID m_objMailID;
         public string BodyPrefix;
-        public string SenderName;
-        public string SenderEmailAddress;
+        public string SenderName = "";
+        public string SenderEmailAddress = "";
         public string To;
         public string CC;
         public string BCC;
