@@ -17,7 +17,7 @@ namespace MailExaminer.Tests
     public class CalendarTests
     {
         [Fact]
-        public void ListShowsTheSelectedFolderSelectsTheFirstAndChecksAll()
+        public void ListShowsTheSelectedFolderSelectsTheFirstPassesTheChosenAndChecksAll()
         {
             DataTable l_table = DataStore.GetEmptyCalendarFieldsDT();
             AppointmentItem[] l_appointments = { Sample.Appointment("home", "a1", "Dentist"), Sample.Appointment("work", "a2", "Standup"), Sample.Appointment("work", "a3", "Review") };
@@ -42,6 +42,8 @@ namespace MailExaminer.Tests
                 Assert.Equal(new[] { "Standup", "Review" }, l_grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Subject"].Value));
                 Assert.True(l_grid.Rows[0].Selected);
                 Assert.Equal(new object[] { l_appointments[1].Appointment_ID.GetUniqueID() }, l_fetched);
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_grid, new object[] { new DataGridViewCellEventArgs(3, 1) });
+                Assert.Equal(l_appointments[2].Appointment_ID.GetUniqueID(), l_fetched.Last());
 
                 l_grid.Controls.OfType<CheckBox>().Single().Checked = true;
                 Stopwatch l_watch = Stopwatch.StartNew();

@@ -169,6 +169,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             this.sysDataGridCalendarView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.sysDataGridCalendarView.Size = new System.Drawing.Size(806, 519);
             this.sysDataGridCalendarView.TabIndex = 0;
+            this.sysDataGridCalendarView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.sysDataGridCalendarView_CellClick);
             // 
             // AttachmentImageList
             // 
@@ -688,6 +689,22 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             catch (Exception objExp)
             {
                 MainUserControl.LogError(CLASS_NAME, sLogParameters, objExp);
+            }
+        }
+
+        /// <summary>
+        /// Pass the calendar of the row chosen to the calendarpreview
+        /// </summary>
+        private void sysDataGridCalendarView_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.RowIndex >= 0 && OnFetchingCalendar != null)
+                    OnFetchingCalendar(sysDataGridCalendarView.Rows[e.RowIndex].Cells["CalendarID"].Value);
+            }
+            catch (Exception objExp)
+            {
+                MainUserControl.LogError(CLASS_NAME, "sysDataGridCalendarView_CellClick", objExp);
             }
         }
 

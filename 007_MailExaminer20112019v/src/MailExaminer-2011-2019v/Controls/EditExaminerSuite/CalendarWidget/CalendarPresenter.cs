@@ -8,12 +8,12 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
     /// <summary>
     /// Turns appointments into rows of the calendar list.
     /// </summary>
-    internal class CalendarPresenter
+    public class CalendarPresenter
     {
         /// <summary>
         /// Fills the row from the appointment.
         /// </summary>
-        internal void GetCalendarRow(AppointmentItem p_objCalendar, ref DataRow p_objDataRow, ImageList p_objImageList)
+        public void GetCalendarRow(AppointmentItem p_objCalendar, ref DataRow p_objDataRow, ImageList p_objImageList)
         {
             bool l_hasAttachment = p_objCalendar.Attachments != null && p_objCalendar.Attachments.Count > 0;
             p_objDataRow["CheckItem"] = false;

@@ -18,12 +18,12 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
     /// <summary>
     /// Tables and grid columns of the calendar list.
     /// </summary>
-    internal static class DataStore
+    public static class DataStore
     {
         /// <summary>
         /// Empty table of the calendar list's fields.
         /// </summary>
-        internal static DataTable GetEmptyCalendarFieldsDT()
+        public static DataTable GetEmptyCalendarFieldsDT()
         {
             DataTable l_table = new DataTable("Calendar");
             l_table.Columns.Add("CheckItem", typeof(bool));
@@ -41,7 +41,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
         /// <summary>
         /// Adds a column of the kind given that shows the table column of that name.
         /// </summary>
-        internal static void AddColumnsToDataGridView(string p_name, string p_headerText, bool p_visible, ColumnType p_columnType, ref SysFramework.Tools.SysDataGridView.SysDataGridView p_grid)
+        public static void AddColumnsToDataGridView(string p_name, string p_headerText, bool p_visible, ColumnType p_columnType, ref SysFramework.Tools.SysDataGridView.SysDataGridView p_grid)
         {
             DataGridViewColumn l_column;
             if (p_columnType == ColumnType.Checkbox)
@@ -59,7 +59,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
         /// <summary>
         /// Draws the image in the header of the column at that index.
         /// </summary>
-        internal static void AddImageToDataGridViewColumnHeader(int p_columnIndex, Image p_image, ref SysFramework.Tools.SysDataGridView.SysDataGridView p_grid)
+        public static void AddImageToDataGridViewColumnHeader(int p_columnIndex, Image p_image, ref SysFramework.Tools.SysDataGridView.SysDataGridView p_grid)
         {
             if (p_image == null)
                 return;
