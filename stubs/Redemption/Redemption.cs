@@ -234,7 +234,7 @@ namespace Redemption
 
         public void AddMember(string p_name, string p_address)
         {
-            Members.Add(new RDOAddressEntry { Name = p_name, Address = p_address, Type = "SMTP" });
+            Members.Add(new RDOAddressEntry { Name = p_name, Address = p_address });
         }
     }
 
@@ -325,7 +325,7 @@ namespace Redemption
             for (int i = 0; i < l_bytes.Length; i++)
                 l_bytes[i] = Convert.ToByte(p_entryID.Substring(2 * i, 2), 16);
             string[] l_parts = Encoding.UTF8.GetString(l_bytes).Split('\u0001');
-            return new RDOAddressEntry { Name = l_parts[0], Type = l_parts[1], Address = l_parts[2] };
+            return new RDOAddressEntry { Name = l_parts[0], Address = l_parts[2] };
         }
     }
 
@@ -333,6 +333,5 @@ namespace Redemption
     {
         public string Name { get; set; }
         public string Address { get; set; }
-        public string Type { get; set; }
     }
 }
