@@ -37,7 +37,7 @@ namespace Logger
             {
                 lock (m_lock)
                 {
-                    File.AppendAllText(m_strLogFilePath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + p_strEntry + Environment.NewLine);
+                    File.AppendAllText(m_strLogFilePath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + p_strEntry.Replace("\r", "").Replace("\n", " ") + Environment.NewLine);
                 }
             }
             catch (Exception)
