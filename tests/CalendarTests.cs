@@ -55,6 +55,37 @@ namespace MailExaminer.Tests
         }
 
         [Fact]
+        public void RightClickOnARowRaisesTheEventAndShowsTheHostsMenu()
+        {
+            using (Form l_form = new Form())
+            using (ContextMenuStrip l_menu = new ContextMenuStrip())
+            {
+                CalendarListView l_list = new CalendarListView { Context_RightClick_Menu = l_menu };
+                l_form.Controls.Add(l_list);
+                l_form.Show();
+                l_list.AddCalendar(Sample.Appointment("work", "a1", "Standup"));
+                l_list.UpdateGrid();
+                int l_raised = 0, l_shown = 0;
+                l_list.e_OnMouseRightCLick += () => l_raised++;
+                l_menu.Opened += (s, e) => l_shown++;
+                DataGridView l_grid = Sample.Field<DataGridView>(l_list, "sysDataGridCalendarView");
+                System.Reflection.BindingFlags l_flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                MouseEventArgs l_right = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
+
+                // a header click comes as row -1 (Mono's grid does not raise it for the header at all)
+                typeof(CalendarListView).GetMethod("sysDataGridCalendarView_CellMouseClick", l_flags).Invoke(l_list, new object[] { l_grid, new DataGridViewCellMouseEventArgs(3, -1, 5, 5, l_right) });
+                Assert.Equal(new[] { 0, 0 }, new[] { l_raised, l_shown });
+
+                Rectangle l_cell = l_grid.GetCellDisplayRectangle(3, 0, false);
+                typeof(Control).GetMethod("OnMouseClick", l_flags).Invoke(l_grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, l_cell.X + 5, l_cell.Y + 5, 0) });
+
+                Assert.Equal(1, l_raised);
+                Assert.Equal(1, l_shown);
+                Assert.True(l_menu.Visible);
+            }
+        }
+
+        [Fact]
         public void DetailViewShowsTheAppointmentAndPaintsSearchHits()
         {
             AppointmentItem l_appointment = Sample.Appointment("work", "a1", "Budget review");

@@ -170,6 +170,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             this.sysDataGridCalendarView.Size = new System.Drawing.Size(806, 519);
             this.sysDataGridCalendarView.TabIndex = 0;
             this.sysDataGridCalendarView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.sysDataGridCalendarView_CellClick);
+            this.sysDataGridCalendarView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.sysDataGridCalendarView_CellMouseClick);
             // 
             // AttachmentImageList
             // 
@@ -705,6 +706,31 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             catch (Exception objExp)
             {
                 MainUserControl.LogError(CLASS_NAME, "sysDataGridCalendarView_CellClick", objExp);
+            }
+        }
+
+        /// <summary>
+        /// On a right click on a row raise e_OnMouseRightCLick and show the right click menu at the place clicked
+        /// </summary>
+        private void sysDataGridCalendarView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                if (e.Button != MouseButtons.Right || e.RowIndex < 0)
+                    return;
+
+                if (e_OnMouseRightCLick != null)
+                    e_OnMouseRightCLick();
+
+                if (ObjContextMenu != null)
+                {
+                    Rectangle l_CellRect = sysDataGridCalendarView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                    ObjContextMenu.Show(sysDataGridCalendarView, l_CellRect.X + e.X, l_CellRect.Y + e.Y);
+                }
+            }
+            catch (Exception objExp)
+            {
+                MainUserControl.LogError(CLASS_NAME, "sysDataGridCalendarView_CellMouseClick", objExp);
             }
         }
 
