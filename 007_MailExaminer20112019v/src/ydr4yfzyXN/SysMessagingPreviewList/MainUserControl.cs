@@ -9,7 +9,6 @@ using SelriVel.UI.MailPreview;
 using SysFramework.Widgets.SysMessagingPreviewList.TabControls.Presenter;
 using SysFramework.Widgets.SysMessagingPreviewList.TabPages;
 using SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter;
-using SysPreviewControls.Classes;
 using SysPreviewControls.UserControls.Task;
 using TORTEZA.SysMessagingItems;
 
@@ -85,7 +84,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList
                 Controls.Add(m_tabControl);
 
                 m_mailPresenter.m_OnGetHighlightTokens = GetHighlightTokens;
-                m_mailPresenter.m_onGetHighlightingTokesForField = (p_field, p_data) => new CommonMethods().GetToken(GetHighlightTokens(), p_field);
+                m_mailPresenter.m_onGetHighlightingTokesForField = (p_field, p_data) => m_mailPresenter.GetToken(GetHighlightTokens(), p_field);
                 m_mailPresenter.m_OnRequestItem = p_itemID => OnRequestItem == null ? null : OnRequestItem(p_itemID);
                 m_mailPresenter.m_OnRequestTagDescription = (p_tagName, p_mailID) => OnRequestTagDescription == null ? null : OnRequestTagDescription(p_tagName, p_mailID);
                 m_hexPresenter.m_FileCreated = p_filePath => { if (OnPreviewFileCreated != null) OnPreviewFileCreated(p_filePath); };

@@ -197,7 +197,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
         /// <param name="p_highlightTokens"></param>
         /// <param name="p_tokenName"></param>
         /// <returns></returns>
-        private HighlightTokens[] GetToken(Dictionary<string,HighlightTokens[]> p_highlightTokens, string p_tokenName)
+        internal HighlightTokens[] GetToken(Dictionary<string,HighlightTokens[]> p_highlightTokens, string p_tokenName)
         {
             List<HighlightTokens> l_returnTokens = new List<HighlightTokens>();
             try
