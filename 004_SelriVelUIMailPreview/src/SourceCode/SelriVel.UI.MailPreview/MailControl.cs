@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Ganss.Xss;
 using SysPreviewControls.Classes;
 using Tarro.Windows.Forms;
 
@@ -113,14 +114,14 @@ namespace SelriVel.UI.MailPreview
         }
 
         /// <summary>
-        /// Shows the body: HTML in the browser, RTF or text with its search hits painted.
+        /// Shows the body: HTML in the browser without its active content, RTF or text with its search hits painted.
         /// </summary>
         public void AddBody(string p_body, BodyType p_bodyType, HighlightTokens[] p_tokens)
         {
             m_bodyBrowser.Visible = p_bodyType == BodyType.HTML;
             m_bodyBox.Visible = !m_bodyBrowser.Visible;
             if (p_bodyType == BodyType.HTML)
-                m_bodyBrowser.DocumentText = p_body;
+                m_bodyBrowser.DocumentText = RemoveActiveContent(p_body);
             else
                 ShowWithHits(m_bodyBox, p_body, p_bodyType == BodyType.RTF, p_tokens);
         }
@@ -151,6 +152,19 @@ namespace SelriVel.UI.MailPreview
                 }
                 m_tagStrip.Items.Add(l_label);
             }
+        }
+
+        /// <summary>
+        /// The HTML without scripts, active content and references that load content from outside the mail
+        /// (relative ones are read against file:///, a scheme not allowed).
+        /// </summary>
+        internal static string RemoveActiveContent(string p_html)
+        {
+            HtmlSanitizer l_sanitizer = new HtmlSanitizer();
+            l_sanitizer.AllowedTags.Add("style");
+            l_sanitizer.AllowedSchemes.Clear();
+            l_sanitizer.AllowedSchemes.UnionWith(new string[] { "cid", "data", "mailto" });
+            return l_sanitizer.SanitizeDocument(p_html ?? string.Empty, "file:///");
         }
 
         #endregion

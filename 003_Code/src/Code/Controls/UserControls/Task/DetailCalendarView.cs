@@ -261,7 +261,7 @@ namespace SysPreviewControls.UserControls.Task
                             {
                                 richTextBox_msg.Visible = false;
                                 this.webBrowser_Body.Visible = true;
-                                this.webBrowser_Body.DocumentText = appt.HTMLBody;
+                                this.webBrowser_Body.DocumentText = SelriVel.UI.MailPreview.MailControl.RemoveActiveContent(appt.HTMLBody);
                                 break;
                             }
                         default:
