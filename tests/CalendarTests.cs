@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SelriVel.UI.MailPreview;
 using SysFramework.Widgets.SysMessagingPreviewList.Calendar;
@@ -45,12 +45,21 @@ namespace MailExaminer.Tests
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_grid, new object[] { new DataGridViewCellEventArgs(3, 1) });
                 Assert.Equal(l_appointments[2].Appointment_ID.GetUniqueID(), l_fetched.Last());
 
+                List<int> l_changedOn = new List<int>();
+                l_list.CalendarDataTable.RowChanged += (s, e) => l_changedOn.Add(Thread.CurrentThread.ManagedThreadId);
                 l_grid.Controls.OfType<CheckBox>().Single().Checked = true;
-                Stopwatch l_watch = Stopwatch.StartNew();
-                while (l_list.CalendarDataTable.Select("CheckItem = false").Length > 0 && l_watch.ElapsedMilliseconds < 10000)
-                    Application.DoEvents();
+                // the table shown in the grid is changed at once, on the grid's own thread
                 Assert.Empty(l_list.CalendarDataTable.Select("CheckItem = false"));
                 Assert.Equal(true, l_grid.Rows[1].Cells["CheckItem"].Value);
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.ManagedThreadId }, l_changedOn);
+
+                DataTable l_newTable = DataStore.GetEmptyCalendarFieldsDT();
+                DataRow l_newRow = l_newTable.NewRow();
+                new CalendarPresenter().GetCalendarRow(Sample.Appointment("work", "a4", "Planning"), ref l_newRow, new ImageList());
+                l_newTable.Rows.Add(l_newRow);
+                l_list.AllCalendarDataTable = l_newTable;
+                l_list.SetCalendarOfSelectedFolder(l_appointments[1].Appointment_ID.m_objFolderID.GetUniqueFolderID());
+                Assert.Equal(new[] { "Planning" }, l_grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Subject"].Value));
             }
         }
 

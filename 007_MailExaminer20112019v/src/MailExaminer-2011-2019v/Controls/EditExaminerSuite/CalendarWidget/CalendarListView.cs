@@ -296,10 +296,10 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             get { return m_objAllCalendarDT; }
             set
             {
-                if (m_SelectedCalendarDT != null)
-                    m_SelectedCalendarDT = value;
+                if (m_objAllCalendarDT != null)
+                    m_objAllCalendarDT = value;
                 else
-                    m_SelectedCalendarDT = DataStore.GetEmptyCalendarFieldsDT();
+                    m_objAllCalendarDT = DataStore.GetEmptyCalendarFieldsDT();
             }
         }
 
@@ -517,8 +517,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
                     EnableDisableTopCKBox(false);
                     if (m_SelectedCalendarDT != null && m_SelectedCalendarDT.Rows.Count > 0)
                     {
-                        Thread th = new Thread(CheckAllCheckBox);
-                        th.Start();
+                        CheckAllCheckBox();
                     }
                 }
                 else
