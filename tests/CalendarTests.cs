@@ -137,7 +137,23 @@ namespace MailExaminer.Tests
             Assert.Equal(Color.LightGreen, Sample.PaintedAt(l_location, 0, 4));
             Assert.NotEqual(Color.Yellow, Sample.PaintedAt(l_body, 0, 5));
 
-            l_view.AssignValues("not an appointment", l_tokens);
+            // a culture of 24 hours: morning and midnight times stay AM
+            System.Globalization.CultureInfo l_culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            l_appointment.Start = new DateTime(2026, 3, 2, 0, 15, 0);
+            l_appointment.End = new DateTime(2026, 3, 2, 9, 30, 0);
+            try
+            {
+                l_view.AssignValues(l_appointment, l_tokens);
+                Assert.Equal("12:15 AM", Sample.Field<RichTextBox>(l_view, "txtBox_StrtTime").Text);
+                Assert.Equal("9:30 AM", Sample.Field<RichTextBox>(l_view, "txtBox_EndTime").Text);
+
+                l_view.AssignValues("not an appointment", l_tokens);
+                l_view.Refresh();
+                Assert.Equal("", Sample.Field<RichTextBox>(l_view, "txtBox_StartTime").Text);
+                Assert.Equal("", Sample.Field<RichTextBox>(l_view, "txtBox_EndDate").Text);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = l_culture; }
 
             Assert.Equal("", l_subject.Text);
             Assert.Empty(Sample.Field<ToolStrip>(l_view, "toolStrip_Attachments").Items);
@@ -170,6 +186,13 @@ namespace MailExaminer.Tests
 
             Assert.False(l_body.Visible);
             Assert.True(l_view.webBrowser_Body.Visible);
+
+            // a keyword containing the token paints every place of it
+            l_appointment.BodyFormat = 1;
+            l_appointment.Body = "plan A, plan B";
+            l_view.AssignValues(l_appointment, new Dictionary<string, HighlightTokens[]> { { "Body", new[] { Sample.Token("plan", Color.Pink, SearchMode.Keyword, RegularExpressionTemplate.ContainingToken) } } });
+            Assert.Equal(Color.Pink, Sample.PaintedAt(l_body, 0, 4));
+            Assert.Equal(Color.Pink, Sample.PaintedAt(l_body, 8, 4));
         }
 
         [Fact]

@@ -311,7 +311,7 @@ namespace SysPreviewControls.UserControls.Task
             {
                 int hour;
                 string min;
-                if (objDateTime.ToString().ToLower().Contains("am"))
+                if (objDateTime.Hour < 12)
                 {
                     hour = objDateTime.Hour;
                     if (hour == 0)
@@ -635,7 +635,7 @@ namespace SysPreviewControls.UserControls.Task
                                 int indexEnd = -1;
                                 if (tokens[intCounter].objSearchMode == SearchMode.Keyword)
                                 {
-                                    if (tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ContainingToken || tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ExactMatch)
+                                    if (tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ContainingToken && tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ExactMatch)
                                     {
                                         GetSelectionIndex(p_objRichTextBox.Text, filter, tokens[intCounter].objRegexTemplate, out indexStart, out indexEnd);
                                         if (indexStart != -1)
@@ -798,12 +798,12 @@ namespace SysPreviewControls.UserControls.Task
                 if (dateTimePicker_StartDate.Value != DateTime.MinValue)
                 {
                     DateTime chkValue = dateTimePicker_StartDate.Value;
-                    if (!chkValue.ToString().Equals("1/1/1753 12:00:00 AM"))
+                    if (chkValue != dateTimePicker_StartDate.MinDate)
                         txtBox_StartTime.Text = this.dateTimePicker_StartDate.Text;
                 }
                 if (dateTimePicker_EndDate.Value != DateTime.MinValue)
                 {
-                    if (!dateTimePicker_EndDate.Value.ToString().Equals("1/1/1753 12:00:00 AM"))
+                    if (dateTimePicker_EndDate.Value != dateTimePicker_EndDate.MinDate)
                         txtBox_EndDate.Text = this.dateTimePicker_EndDate.Text;
                 }
                 if (!this.IsTagListShow)
