@@ -156,12 +156,13 @@ namespace SelriVel.UI.MailPreview
 
         /// <summary>
         /// The HTML without scripts, active content and references that load content from outside the mail
-        /// (relative ones are read against file:///, a scheme not allowed).
+        /// (relative ones are read against file:///, a scheme not allowed); the style sheets, classes and fonts of mails stay.
         /// </summary>
         internal static string RemoveActiveContent(string p_html)
         {
             HtmlSanitizer l_sanitizer = new HtmlSanitizer();
             l_sanitizer.AllowedTags.Add("style");
+            l_sanitizer.AllowedAttributes.UnionWith(new string[] { "class", "face", "link", "vlink" });
             l_sanitizer.AllowedSchemes.Clear();
             l_sanitizer.AllowedSchemes.UnionWith(new string[] { "cid", "data", "mailto" });
             return l_sanitizer.SanitizeDocument(p_html ?? string.Empty, "file:///");
