@@ -84,7 +84,7 @@ namespace SelriVel.UI.MailPreview
 
             foreach (ToolStrip l_strip in new ToolStrip[] { m_attachmentStrip, m_tagStrip })
             {
-                l_strip.Renderer = new MySR();
+                l_strip.Renderer = new MySystemRenderer();
                 l_strip.GripStyle = ToolStripGripStyle.Hidden;
                 l_strip.Dock = DockStyle.Fill;
             }

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 
 namespace SelriVel.UI.MailPreview
 {
-    public class MySR : ToolStripSystemRenderer
+    public class MySystemRenderer : ToolStripSystemRenderer
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MySR()
+        public MySystemRenderer()
         {
         }
 
