@@ -401,7 +401,7 @@ namespace PSTWriter
                     try
                     {
                         string md5Hash = GetNoteMD5Hash(oMail);
-                        ((Redemption.RDOUserProperty)((Redemption.RDOUserProperties)((Redemption.RDOMail)oMail).UserProperties).Add("SysUserProp", Redemption.rdoUserPropertyType.olText)).Value = md5Hash;
+                        oMail.UserProperties.Add("SysUserProp", Redemption.rdoUserPropertyType.olText).Value = md5Hash;
 
                         if (oMail != null)
                         {

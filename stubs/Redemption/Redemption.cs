@@ -286,7 +286,7 @@ namespace Redemption
     {
         private readonly List<RDOUserProperty> m_properties = new List<RDOUserProperty>();
 
-        public object Add(string p_name, rdoUserPropertyType p_type)
+        public RDOUserProperty Add(string p_name, rdoUserPropertyType p_type)
         {
             RDOUserProperty l_property = new RDOUserProperty { Name = p_name };
             m_properties.Add(l_property);

@@ -605,7 +605,6 @@ namespace SysPreviewControls.UserControls.Task
                     {
                         p_objRichTextBox.Text = p_Value;
                     }
-                    List<SelectionIndex> selectionIndexes = new List<SelectionIndex>();
                     List<SelectionIndex> selectionIndexList = new List<SelectionIndex>();
                     for (int intCounter = 0; intCounter < tokens.Length; intCounter++)
                     {
@@ -640,8 +639,7 @@ namespace SysPreviewControls.UserControls.Task
                                         GetSelectionIndex(p_objRichTextBox.Text, filter, tokens[intCounter].objRegexTemplate, out indexStart, out indexEnd);
                                         if (indexStart != -1)
                                         {
-                                            SelectionIndex temp = new SelectionIndex(indexStart, indexEnd, tokens[intCounter].objColor);
-                                            selectionIndexList.Add(temp);
+                                            selectionIndexList.Add(new SelectionIndex(indexStart, indexEnd, tokens[intCounter].objColor));
                                         }
                                     }
                                     else
@@ -673,7 +671,6 @@ namespace SysPreviewControls.UserControls.Task
                     }
                     try
                     {
-                        selectionIndexList.AddRange(selectionIndexes);
                         p_objRichTextBox.SelectionBackColor = Color.White;
                         p_objRichTextBox.ClearBackColor(true);
                         p_objRichTextBox.Highlight(selectionIndexList);
@@ -684,7 +681,6 @@ namespace SysPreviewControls.UserControls.Task
  
 
                     }
-                    selectionIndexes = null;
                 }
                 p_objRichTextBox.Visible = true;
             }

@@ -355,7 +355,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
                 else
                 {
                     //Adding default cell style to IsAttachment column
-                    if ((DataGridViewImageColumn)sysDataGridCalendarView.Columns["IsAttachment"] != null)
+                    if (sysDataGridCalendarView.Columns["IsAttachment"] != null)
                     {
                         ((DataGridViewImageColumn)sysDataGridCalendarView.Columns["IsAttachment"]).DefaultCellStyle.NullValue = null;
                     }
@@ -546,13 +546,13 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             {
                 for (int index = 0; index < m_SelectedCalendarDT.Rows.Count; index++)
                 {
-                    m_SelectedCalendarDT.Rows[index]["CheckItem"] = (bool)m_chkBox.Checked;
+                    m_SelectedCalendarDT.Rows[index]["CheckItem"] = m_chkBox.Checked;
 
                     sCalendarID = Convert.ToString(m_SelectedCalendarDT.Rows[index]["CalendarID"]);
                     rows = m_objAllCalendarDT.Select("CalendarID= '" + sCalendarID.Replace("'", "''") + "'");
                     if (rows.Length > 0)
                     {
-                        rows[0]["CheckItem"] = (bool)m_SelectedCalendarDT.Rows[0]["CheckItem"];
+                        rows[0]["CheckItem"] = m_SelectedCalendarDT.Rows[0]["CheckItem"];
                     }
 
                     // Update and refresh DataGridView after 200 row anti-flickering.

@@ -29,7 +29,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabControls.Presenter
         {
             try
             {
-                this.CLASS_NAME = Convert.ToString(this.GetType().Name);
+                this.CLASS_NAME = this.GetType().Name;
             }
             catch (Exception g_exception)
             {

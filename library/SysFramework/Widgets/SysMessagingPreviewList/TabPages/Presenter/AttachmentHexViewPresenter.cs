@@ -21,7 +21,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
 
             try
             {
-                CLASS_NAME = Convert.ToString(this.GetType().Name);
+                CLASS_NAME = this.GetType().Name;
             }
             catch (Exception objExp)
             {
@@ -42,7 +42,6 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
         {
             Object objData = null;
             Attachment objAttachment = null;
-            String rtnData = String.Empty;
 
             try
             {
@@ -50,8 +49,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
 
                if ( objAttachment != null)
                 {
-                    rtnData = ConvertAttachmentItemToEml(objAttachment);
-                    objData = rtnData;
+                    objData = ConvertAttachmentItemToEml(objAttachment);
                 }
             }
             catch (Exception objExp)
@@ -62,7 +60,6 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
             {
                 p_objectToView = null;
                 objAttachment = null;
-                rtnData = null;
             }
             return objData;
         }

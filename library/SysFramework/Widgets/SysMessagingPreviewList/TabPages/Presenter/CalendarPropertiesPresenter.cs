@@ -177,11 +177,10 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
                     l_propertyGridClass.Add(l_cp);
 
                     //ShowAs
-                    string l_tmpBusyStatus  = GetBusyStatus(l_CalenderViewDetails.BusyStatus );
                     l_name = Common.ResourceFetcher.GetString("CALENDARPROPERTYDETAILS_DISPNAME_SHOWAS");
                     l_category = Common.ResourceFetcher.GetString("CALENDARPROPERTYDETAILS_CATEGORY_ADDITIONALINFO");
                     l_Description = Common.ResourceFetcher.GetString("CALENDARPROPERTYDETAILS_DESCRIP_SHOWAS");
-                    l_cp = new CustomProperty(l_name, l_tmpBusyStatus, true, true, l_category, l_Description);
+                    l_cp = new CustomProperty(l_name, GetBusyStatus(l_CalenderViewDetails.BusyStatus), true, true, l_category, l_Description);
                     l_propertyGridClass.Add(l_cp);
 
 
@@ -298,17 +297,17 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
             try
             {
 
-                switch (p_Importance.ToString())
+                switch (p_Importance)
                 {
-                    case "0":
+                    case 0:
                         l_Data = "Low";
                         break;
 
-                    case "1":
+                    case 1:
                         l_Data = "Normal";
                         break;
 
-                    case "2":
+                    case 2:
                         l_Data = "High";
                         break;
                 }

@@ -46,7 +46,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
 		{
 			try
 			{
-				this.CLASS_NAME = Convert.ToString(this.GetType().Name);
+				this.CLASS_NAME = this.GetType().Name;
 			}
 			catch (Exception g_exception)
 			{
