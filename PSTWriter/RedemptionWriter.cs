@@ -12,7 +12,6 @@ namespace PSTWriter
 {
     using TaskData = System.Collections.Generic.Dictionary<string, object>;
     using System.Timers;
-    using System.Runtime.CompilerServices;
     using System.Security.Cryptography;
 
     /// <summary>
@@ -28,7 +27,6 @@ namespace PSTWriter
         /// </summary>
         /// <param name="iCallerType">Sys.NET Email Type</param>
         /// <param name="p_ParentObject">Destination Outlook Item</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void MapToRDOEmbeddedAttachmentObject(string iCallerType, ref object p_ParentObject, 
             ref Redemption.RDOAttachment p_rdoAttach, TORTEZA.SysMessagingItems.Attachment attach)
         {
@@ -336,7 +334,6 @@ namespace PSTWriter
         }
 
        
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsOLEObjectPresent(TORTEZA.SysMessagingItems.Mail p_objMail)
         {
             bool bIsAttachExist = false;
@@ -376,7 +373,6 @@ namespace PSTWriter
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool saveSysEmailToPST(TORTEZA.SysMessagingItems.Mail p_sysEmail,
             string p_tmpEmlPath, string p_folderName, string p_pstFileName,
             out string p_NewPstFileName,bool p_avoidDuplicates)

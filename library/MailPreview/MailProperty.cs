@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace MailPreview
 {
     internal class MailProperty
@@ -13,7 +11,6 @@ namespace MailPreview
         public string StrBody;
         public string strTag;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MailProperty()
         {
             this.StrSubject = string.Empty;

@@ -6,7 +6,6 @@ using System.IO;
 using Logger;
 using SelriVel.UI.MailPreview.Properties;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 namespace SelriVel.UI.MailPreview
 {
     internal static class MessageClass
@@ -24,7 +23,6 @@ namespace SelriVel.UI.MailPreview
         internal static string str_Image_NoPreviewAvailableFilePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Images\\NoPreviewAvailable.gif";
         internal static byte[] NoPreviewAvailableBytes
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (NoPreviewAvailableArr == null)
@@ -34,7 +32,6 @@ namespace SelriVel.UI.MailPreview
                 return NoPreviewAvailableArr;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] imageToByteArray(Image imageIn, ImageFormat DefaultFormat)
         {
             try
@@ -66,7 +63,6 @@ namespace SelriVel.UI.MailPreview
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool is64BitBuild()
         {
             bool retval = false;

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace SelriVel.UI.MailPreview
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), System.Diagnostics.DebuggerNonUserCodeAttribute(), System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -10,7 +8,6 @@ namespace SelriVel.UI.MailPreview
 
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         #region Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resource_Ko()
         {
         }
@@ -20,7 +17,6 @@ namespace SelriVel.UI.MailPreview
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager ResourceManager
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))
@@ -35,12 +31,10 @@ namespace SelriVel.UI.MailPreview
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Globalization.CultureInfo Culture
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return resourceCulture;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 resourceCulture = value;
@@ -49,7 +43,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_ATTACHMENT
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_ATTACHMENT", resourceCulture);
@@ -58,7 +51,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_BCC
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_BCC", resourceCulture);
@@ -67,7 +59,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_CC
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_CC", resourceCulture);
@@ -76,7 +67,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_DATETIME
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_DATETIME", resourceCulture);
@@ -85,7 +75,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_FROM
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_FROM", resourceCulture);
@@ -94,7 +83,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string MAILCONTROL_LBLHEADER_SUBJECT
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_SUBJECT", resourceCulture);
@@ -103,7 +91,6 @@ namespace SelriVel.UI.MailPreview
 
         internal static string MAILCONTROL_LBLHEADER_TAGLIST
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_TAGLIST", resourceCulture);
@@ -112,7 +99,6 @@ namespace SelriVel.UI.MailPreview
 
         internal static string MAILCONTROL_LBLHEADER_TO
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("MAILCONTROL_LBLHEADER_TO", resourceCulture);
@@ -121,7 +107,6 @@ namespace SelriVel.UI.MailPreview
         
         internal static string SYSPDFPREVIEW_UTIL_MSG_PDFEXCEPTION
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString("SYSPDFPREVIEW_UTIL_MSG_PDFEXCEPTION", resourceCulture);
