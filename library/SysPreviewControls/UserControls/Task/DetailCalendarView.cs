@@ -631,15 +631,15 @@ namespace SysPreviewControls.UserControls.Task
                             try
                             {
                                 int indexStart = -1;
-                                int indexEnd = -1;
+                                int selectionLength = -1;
                                 if (tokens[intCounter].objSearchMode == SearchMode.Keyword)
                                 {
                                     if (tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ContainingToken && tokens[intCounter].objRegexTemplate != RegularExpressionTemplate.ExactMatch)
                                     {
-                                        GetSelectionIndex(p_objRichTextBox.Text, filter, tokens[intCounter].objRegexTemplate, out indexStart, out indexEnd);
+                                        GetSelectionIndex(p_objRichTextBox.Text, filter, tokens[intCounter].objRegexTemplate, out indexStart, out selectionLength);
                                         if (indexStart != -1)
                                         {
-                                            selectionIndexList.Add(new SelectionIndex(indexStart, indexEnd, tokens[intCounter].objColor));
+                                            selectionIndexList.Add(new SelectionIndex(indexStart, selectionLength, tokens[intCounter].objColor));
                                         }
                                     }
                                     else
@@ -691,19 +691,19 @@ namespace SysPreviewControls.UserControls.Task
         }
 
         /// <summary>
-        /// Get starting and ending index of selection.
+        /// Get starting index and length of selection.
         /// </summary>
         /// <param name="Text" type="string"></param>
         /// <param name="Token" type="string"></param>
         /// <param name="objTemplate" type="RegularExpressionTemplate"></param>
         /// <param name="StartIndex" type="out int"></param>
-        /// <param name="EndIndex" type="out int"></param>
-        private void GetSelectionIndex(string Text, string Token, RegularExpressionTemplate objTemplate, out int StartIndex, out int EndIndex)
+        /// <param name="Length" type="out int"></param>
+        private void GetSelectionIndex(string Text, string Token, RegularExpressionTemplate objTemplate, out int StartIndex, out int Length)
         {
             string strProcedureName = "GetSelectionIndex";
             string strFinalToken = null;
             StartIndex = -1;
-            EndIndex = -1;
+            Length = -1;
             string default_pattern = "[^\\w]";
             try
             {
@@ -726,7 +726,7 @@ namespace SysPreviewControls.UserControls.Task
                     {
                         string value = match.Value;
                         StartIndex = match.Index;
-                        EndIndex = value.Length;
+                        Length = value.Length;
                     }
                 }
             }
