@@ -60,6 +60,12 @@ namespace MailExaminer.Tests
                 l_list.AllCalendarDataTable = l_newTable;
                 l_list.SetCalendarOfSelectedFolder(l_appointments[1].Appointment_ID.m_objFolderID.GetUniqueFolderID());
                 Assert.Equal(new[] { "Planning" }, l_grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Subject"].Value));
+
+                // a table set to null is an empty one
+                l_list.AllCalendarDataTable = null;
+                Assert.Equal(0, l_list.SetCalendarOfSelectedFolder(l_appointments[1].Appointment_ID.m_objFolderID.GetUniqueFolderID()));
+                l_list.CalendarDataTable = null;
+                Assert.NotNull(l_list.AddCalendar(Sample.Appointment("work", "a5", "Retro")));
             }
         }
 

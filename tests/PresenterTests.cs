@@ -116,6 +116,10 @@ namespace MailExaminer.Tests
             Assert.Equal(Path.Combine(MessageClass.str_AppFilePreviewPath, "notes.bin"), l_path);
             Assert.Equal(new byte[] { 0x41, 0x00, 0xFF }, File.ReadAllBytes(l_path));
             Assert.Equal(l_path, l_created);
+
+            // a preview file that cannot be written gives no path
+            using (new FileStream(l_path, FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.Equal(string.Empty, l_presenter.InitViewDetails(new Attachment { FileName = "notes.bin", AsArray = new byte[] { 0x42 } }));
         }
 
         [Fact]

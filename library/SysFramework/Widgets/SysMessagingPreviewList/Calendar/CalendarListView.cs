@@ -281,7 +281,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             get { return m_SelectedCalendarDT; }
             set
             {
-                if (m_SelectedCalendarDT != null)
+                if (value != null)
                     m_SelectedCalendarDT = value;
                 else
                     m_SelectedCalendarDT = DataStore.GetEmptyCalendarFieldsDT();
@@ -296,7 +296,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.Calendar
             get { return m_objAllCalendarDT; }
             set
             {
-                if (m_objAllCalendarDT != null)
+                if (value != null)
                     m_objAllCalendarDT = value;
                 else
                     m_objAllCalendarDT = DataStore.GetEmptyCalendarFieldsDT();

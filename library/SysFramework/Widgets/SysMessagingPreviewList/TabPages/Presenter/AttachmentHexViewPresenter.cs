@@ -88,6 +88,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
             catch (Exception objExp)
             {
                 MainUserControl.LogError(CLASS_NAME, "ConvertAttachmentItemToEml", objExp);                
+                rEmlPath = String.Empty;
             }
             finally
             {

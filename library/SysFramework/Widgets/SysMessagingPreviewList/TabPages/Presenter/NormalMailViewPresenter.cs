@@ -108,6 +108,7 @@ namespace SysFramework.Widgets.SysMessagingPreviewList.TabPages.Presenter
                         l_data = l_mailItem.RTFBody;
                         l_viewDetails.AddBodyDetails(l_data, MailControl.BodyType.RTF, this.GetToken(l_mailHighlightTokens, "Body"));
                     }
+					l_rtfBodyReader.Dispose();
 					l_rtfBodyReader = null;
 				}
 
