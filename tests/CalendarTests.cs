@@ -138,6 +138,9 @@ namespace MailExaminer.Tests
             Assert.Equal("Bring the budget figures", l_body.Text);
             Assert.Equal(new[] { "plan.xlsx" }, Sample.Field<ToolStrip>(l_view, "toolStrip_Attachments").Items.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.Contains("finance", Sample.Field<ToolStrip>(l_view, "toolStrip_Tag").Items.Cast<ToolStripItem>().Select(i => i.Text));
+            Font l_tagFont = Sample.Field<ToolStrip>(l_view, "toolStrip_Tag").Items[0].Font;
+            // the time lists hold each half hour of the day once
+            Assert.Equal(48, Sample.Field<ComboBox>(l_view, "comboBox_StartTime").Items.Cast<string>().Distinct().Count());
             Assert.Equal(Color.Yellow, Sample.PaintedAt(l_subject, 0, 6));
             Assert.Equal(Color.Yellow, Sample.PaintedAt(l_body, 10, 6));
             Assert.Equal(Color.LightGreen, Sample.PaintedAt(l_location, 0, 4));
@@ -153,6 +156,8 @@ namespace MailExaminer.Tests
                 l_view.AssignValues(l_appointment, l_tokens);
                 Assert.Equal("12:15 AM", Sample.Field<RichTextBox>(l_view, "txtBox_StrtTime").Text);
                 Assert.Equal("9:30 AM", Sample.Field<RichTextBox>(l_view, "txtBox_EndTime").Text);
+                // the tags of every appointment shown share one font
+                Assert.Same(l_tagFont, Sample.Field<ToolStrip>(l_view, "toolStrip_Tag").Items[0].Font);
 
                 l_view.AssignValues("not an appointment", l_tokens);
                 l_view.Refresh();

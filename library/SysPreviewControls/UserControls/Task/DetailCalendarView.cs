@@ -24,6 +24,7 @@ namespace SysPreviewControls.UserControls.Task
         ToolTip m_ToolTip;
         AttachmentPresenter m_objAttachmentPresenter;
         bool m_IsTagListVisible = false;
+        System.Drawing.Font m_objTagFont = new System.Drawing.Font("Verdana", 10, FontStyle.Regular);
 
         #endregion
 
@@ -381,6 +382,8 @@ namespace SysPreviewControls.UserControls.Task
                     objComboBox.Items.Add(intTime.ToString() + ":00" + " AM");
                     objComboBox.Items.Add(intTime.ToString() + ":30" + " AM");
                 }
+                objComboBox.Items.Add("12:00 PM");
+                objComboBox.Items.Add("12:30 PM");
             }
             catch (Exception objException)
             {
@@ -835,13 +838,12 @@ namespace SysPreviewControls.UserControls.Task
                 ToolStripLabel tagLabel = null;
                 ToolStripLabel lbl_MarginLabel = null;
 
-                System.Drawing.Font objFont = new System.Drawing.Font("Verdana", 10, FontStyle.Regular);
                 foreach (string l_sTag in P_TagList)
                 {
                     tagLabel = new ToolStripLabel();
                     tagLabel.BackColor = System.Drawing.Color.Coral;
                     tagLabel.ForeColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
-                    tagLabel.Font = objFont;
+                    tagLabel.Font = m_objTagFont;
                     tagLabel.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 
                     tagLabel.Text = l_sTag;
