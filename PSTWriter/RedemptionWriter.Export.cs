@@ -33,6 +33,7 @@ namespace PSTWriter
             catch (Exception ex)
             {
                 m_objLogFile.LogError("RedemptionWriter", "OpenPST", ex);
+                ClosePST();
             }
             return false;
         }

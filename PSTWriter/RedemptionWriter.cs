@@ -484,6 +484,7 @@ namespace PSTWriter
                 }
                 if (rAE != null)
                 {
+                    Marshal.ReleaseComObject(rAE);
                     rAE = null;
                 }
                 #endregion
